@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace appRobot.Tests
+{
+    /// <summary>
+    /// Answers, as a user would, the windows that a click opens: each new window gets the next
+    /// answer in turn. Returns what the windows showed: a message box its text, any other its name
+    /// or title.
+    /// </summary>
+    static class Utente
+    {
+        static readonly FieldInfo testo_messaggio = typeof(MessageBox)
+            .GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
+            .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        public static List<string> Clicca(Action clic, params Action<Form>[] risposte)
+        {
+            var viste = new List<string>();
+            var gestite = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var coda = new Queue<Action<Form>>(risposte);
+            DateTime limite = DateTime.Now.AddSeconds(30);
+
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    List<Form> nuove = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !gestite.Contains(f)).ToList();
+                    if (DateTime.Now > limite)
+                    {
+                        // Nothing may hang: past the limit every window left open is closed.
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
+                        viste.Add("TEMPO SCADUTO");
+                        return;
+                    }
+                    if (nuove.Count == 0) return;
+                    Form finestra = nuove.Last();
+                    gestite.Add(finestra);
+                    viste.Add(testo_messaggio.DeclaringType.IsInstanceOfType(finestra)
+                        ? (string)testo_messaggio.GetValue(finestra)
+                        : (finestra.Name != "" ? finestra.Name : finestra.Text));
+                    Action<Form> risposta = coda.Count > 0 ? coda.Dequeue() : f => f.Close();
+                    // The answer runs after this tick, so a window it opens is answered by a later one.
+                    finestra.BeginInvoke((MethodInvoker)(() => risposta(finestra)));
+                };
+                timer.Start();
+                clic();
+            }
+            Assert.Empty(coda);
+            return viste;
+        }
+
+        public static Action<Form> Premi(string bottone)
+        {
+            return f => Controlli(f).OfType<Button>().First(b => b.Text == bottone).PerformClick();
+        }
+
+        /// <summary>Types into the window's text field (a file dialog's file name, the InputBox's answer), then presses the button.</summary>
+        public static Action<Form> Scrivi(string testo, string bottone)
+        {
+            return f =>
+            {
+                Controlli(f).First(c => c is TextBox || (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)).Text = testo;
+                Premi(bottone)(f);
+            };
+        }
+
+        public static T Trova<T>(Control finestra, string nome) where T : Control
+        {
+            return (T)finestra.Controls.Find(nome, true).Single();
+        }
+
+        static IEnumerable<Control> Controlli(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Controlli(k)));
+        }
+    }
+}
