@@ -28,7 +28,9 @@ namespace appRobot.Tests
             using (var controllore = new Controllore("10,20,30|5,0,-15|1,2", "127.0.0.1,10:00:00|10.0.0.7,09:59:00"))
             {
                 controllore.Collega();
-                using (var form = new log_attività())
+                log_attività form = null;
+                Assert.Empty(Utente.Clicca(() => form = new log_attività()));
+                using (form)
                 {
                     Assert.Contains("Movimento 1: J1=10°, J2=20°, J3=30°", Movimenti(form));
                     Assert.Contains("Movimento 2: J1=5°, J2=0°, J3=-15°", Movimenti(form));
@@ -45,14 +47,16 @@ namespace appRobot.Tests
             using (var controllore = new Controllore("1,1,1", "127.0.0.1,10:00:00"))
             {
                 controllore.Collega();
-                using (var form = new log_attività())
+                log_attività form = null;
+                Assert.Empty(Utente.Clicca(() => form = new log_attività()));
+                using (form)
                 {
                     form.Show();
                     foreach (string bottone in new[] { "button_aggiorna", "button_aggiorna_log_ip" })
                     {
                         controllore.Risposte["GET_MOVIMENTI"] = "7,8,9";
                         controllore.Risposte["GET_LOG_IP"] = "127.0.0.1," + bottone;
-                        Utente.Clicca(Utente.Trova<Button>(form, bottone).PerformClick);
+                        Assert.Empty(Utente.Clicca(Utente.Trova<Button>(form, bottone).PerformClick));
 
                         Assert.Equal(new[] { "Movimento 1: J1=7°, J2=8°, J3=9°" },
                             Regex.Matches(Movimenti(form), "Movimento \\d:.*").Cast<Match>().Select(m => m.Value));
