@@ -32,7 +32,7 @@ namespace appRobot
             }
             catch
             {
-                Global.StatoCollegamento = 0;
+                // Indirizzo non valido o connessione rifiutata: resta scollegato.
             }
 
             if (Global.StatoCollegamento == 0)

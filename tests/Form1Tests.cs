@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -20,14 +21,14 @@ namespace appRobot.Tests
             Assert.Equal(new[] { "Form1" }, viste);
         }
 
-        static void Collega(int porta, params System.Action<Form>[] risposte)
+        static List<string> Collega(int porta, params System.Action<Form>[] risposte)
         {
             using (var form = new Form1())
             {
                 form.Show();
                 Utente.Trova<TextBox>(form, "textBox_indirizzo_ip").Text = "127.0.0.1";
                 Utente.Trova<NumericUpDown>(form, "numericUpDown_porta").Value = porta;
-                Utente.Clicca(Utente.Trova<Button>(form, "button_collega").PerformClick, risposte);
+                return Utente.Clicca(Utente.Trova<Button>(form, "button_collega").PerformClick, risposte);
             }
         }
 
@@ -36,7 +37,7 @@ namespace appRobot.Tests
         {
             using (var controllore = new Controllore("VUOTO", "VUOTO"))
             {
-                Collega(controllore.Porta);
+                Assert.Empty(Collega(controllore.Porta));
                 Assert.Equal(1, Global.StatoCollegamento);
                 Assert.Equal("127.0.0.1", Global.indirizzo_ip);
                 Assert.Equal(controllore.Porta, Global.valore_porta);
@@ -51,7 +52,7 @@ namespace appRobot.Tests
             int porta = ((IPEndPoint)libera.LocalEndpoint).Port;
             libera.Stop();
 
-            Collega(porta, Utente.Premi("OK"));
+            Assert.Equal(new[] { "Impossibile collegarsi al Robot." }, Collega(porta, Utente.Premi("OK")));
             Assert.Equal(0, Global.StatoCollegamento);
         }
 

@@ -37,6 +37,7 @@ namespace appRobot.Tests
                         // Nothing may hang: past the limit every window left open is closed.
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
                         viste.Add("TEMPO SCADUTO");
+                        timer.Stop();
                         return;
                     }
                     if (nuove.Count == 0) return;
@@ -53,6 +54,7 @@ namespace appRobot.Tests
                 clic();
             }
             Assert.Empty(coda);
+            Assert.DoesNotContain("TEMPO SCADUTO", viste);
             return viste;
         }
 
