@@ -12,6 +12,14 @@ namespace appRobot.Tests
             Global.StatoCollegamento = 0;
         }
 
+        /// <summary>Opens the activity window, which shows no message when the controller answers.</summary>
+        static log_attività Apri()
+        {
+            log_attività form = null;
+            Assert.Empty(Utente.Clicca(() => form = new log_attività()));
+            return form;
+        }
+
         static string Movimenti(Form form)
         {
             return Utente.Trova<RichTextBox>(form, "richTextBox_attivita").Text;
@@ -28,9 +36,7 @@ namespace appRobot.Tests
             using (var controllore = new Controllore("10,20,30|5,0,-15|1,2", "127.0.0.1,10:00:00|10.0.0.7,09:59:00"))
             {
                 controllore.Collega();
-                log_attività form = null;
-                Assert.Empty(Utente.Clicca(() => form = new log_attività()));
-                using (form)
+                using (var form = Apri())
                 {
                     Assert.Contains("Movimento 1: J1=10°, J2=20°, J3=30°", Movimenti(form));
                     Assert.Contains("Movimento 2: J1=5°, J2=0°, J3=-15°", Movimenti(form));
@@ -47,9 +53,7 @@ namespace appRobot.Tests
             using (var controllore = new Controllore("1,1,1", "127.0.0.1,10:00:00"))
             {
                 controllore.Collega();
-                log_attività form = null;
-                Assert.Empty(Utente.Clicca(() => form = new log_attività()));
-                using (form)
+                using (var form = Apri())
                 {
                     form.Show();
                     foreach (string bottone in new[] { "button_aggiorna", "button_aggiorna_log_ip" })
