@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -28,7 +26,7 @@ namespace appRobot.Tests
                 form.Show();
                 Utente.Trova<TextBox>(form, "textBox_indirizzo_ip").Text = "127.0.0.1";
                 Utente.Trova<NumericUpDown>(form, "numericUpDown_porta").Value = porta;
-                return Utente.Clicca(Utente.Trova<Button>(form, "button_collega").PerformClick, risposte);
+                return Utente.Clicca(form, "button_collega", risposte);
             }
         }
 
@@ -47,10 +45,8 @@ namespace appRobot.Tests
         [Fact]
         public void COLLEGA_senza_controllore_avvisa_e_resta_scollegato()
         {
-            var libera = new TcpListener(IPAddress.Loopback, 0);
-            libera.Start();
-            int porta = ((IPEndPoint)libera.LocalEndpoint).Port;
-            libera.Stop();
+            int porta;
+            using (var controllore = new Controllore("VUOTO", "VUOTO")) porta = controllore.Porta;
 
             Assert.Equal(new[] { "Impossibile collegarsi al Robot." }, Collega(porta, Utente.Premi("OK")));
             Assert.Equal(0, Global.StatoCollegamento);
@@ -62,11 +58,11 @@ namespace appRobot.Tests
             using (var form = new Form1())
             {
                 form.Show();
-                var viste = Utente.Clicca(Utente.Trova<Button>(form, "button_log_attivita").PerformClick,
+                var viste = Utente.Clicca(form, "button_log_attivita",
                     Utente.Premi("OK"), f => f.Close());
                 Assert.Equal(new[] { "Robot Non Collegato", "log_attività" }, viste);
 
-                viste = Utente.Clicca(Utente.Trova<Button>(form, "button_personalizza_programma").PerformClick,
+                viste = Utente.Clicca(form, "button_personalizza_programma",
                     Utente.Premi("Cancel"), f => f.Close());
                 Assert.Equal(new[] { "Open", "Personalizza_programma" }, viste);
             }

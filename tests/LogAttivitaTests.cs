@@ -60,7 +60,7 @@ namespace appRobot.Tests
                     {
                         controllore.Risposte["GET_MOVIMENTI"] = "7,8,9";
                         controllore.Risposte["GET_LOG_IP"] = "127.0.0.1," + bottone;
-                        Assert.Empty(Utente.Clicca(Utente.Trova<Button>(form, bottone).PerformClick));
+                        Assert.Empty(Utente.Clicca(form, bottone));
 
                         Assert.Equal(new[] { "Movimento 1: J1=7°, J2=8°, J3=9°" },
                             Regex.Matches(Movimenti(form), "Movimento \\d:.*").Cast<Match>().Select(m => m.Value));

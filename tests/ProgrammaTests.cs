@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -58,11 +57,6 @@ namespace appRobot.Tests
             return Tabella(form).Rows[riga].Cells.Cast<DataGridViewCell>().Select(c => c.Value?.ToString()).ToArray();
         }
 
-        static List<string> Premi(Form form, string bottone, params Action<Form>[] risposte)
-        {
-            return Utente.Clicca(Utente.Trova<Button>(form, bottone).PerformClick, risposte);
-        }
-
         [Fact]
         public void CREA_PROGRAMMA_scrive_i_movimenti_e_apre_il_programma()
         {
@@ -76,7 +70,7 @@ namespace appRobot.Tests
                 using (form)
                 {
                     form.Show();
-                    var viste = Premi(form, "button_crea_programma", Utente.Scrivi(file, "Save"), Utente.Premi("Yes"),
+                    var viste = Utente.Clicca(form, "button_crea_programma", Utente.Scrivi(file, "Save"), Utente.Premi("Yes"),
                         f => { riga_aperta = Riga(f, 0); f.Close(); });
                     Assert.Equal(new[] { "Save As", "File salvato con successo! Modificare il file?", "Personalizza_programma" }, viste);
                 }
@@ -95,7 +89,7 @@ namespace appRobot.Tests
             using (form)
             {
                 form.Show();
-                var viste = Premi(form, "button_crea_programma", Utente.Premi("OK"));
+                var viste = Utente.Clicca(form, "button_crea_programma", Utente.Premi("OK"));
                 Assert.Equal(new[] { "Nessun movimento presente per creare un programma!" }, viste);
             }
             Assert.Empty(Directory.GetFiles(cartella));
@@ -110,7 +104,7 @@ namespace appRobot.Tests
                 Assert.Equal(new[] { "3", "25%", "12°", "22°", "32°", "2 s", "Blu", "C", "in3", "out3" }, Riga(form, 2));
                 Assert.Equal(Color.FromArgb(0, 255, 0).ToArgb(), Tabella(form).Rows[1].Cells["Colore"].Style.BackColor.ToArgb());
 
-                Assert.Equal(new[] { "Open" }, Premi(form, "button_apri", Utente.Premi("Cancel")));
+                Assert.Equal(new[] { "Open" }, Utente.Clicca(form, "button_apri", Utente.Premi("Cancel")));
                 Assert.Equal("10°", Riga(form, 0)[2]);
             }
         }
@@ -121,7 +115,7 @@ namespace appRobot.Tests
             string salvato = Path.Combine(cartella, "salvato.txt");
             using (var form = Apri(File_programma(tre_passi)))
             {
-                Assert.Equal(new[] { "Save As", "Variabili salvate!" }, Premi(form, "button_salva", Utente.Scrivi(salvato, "Save"), Utente.Premi("OK")));
+                Assert.Equal(new[] { "Save As", "Variabili salvate!" }, Utente.Clicca(form, "button_salva", Utente.Scrivi(salvato, "Save"), Utente.Premi("OK")));
             }
             Assert.Equal(tre_passi, File.ReadAllLines(salvato));
         }
@@ -141,7 +135,7 @@ namespace appRobot.Tests
                 var viste = Utente.Clicca(() => Tabella(form).Rows[2].Cells["Col_sec"].Value = "lento", Utente.Premi("OK"));
                 Assert.Equal(new[] { "Valore non valido in riga 3, colonna Col_sec" }, viste);
 
-                Premi(form, "button_salva", Utente.Scrivi(salvato, "Save"), Utente.Premi("OK"));
+                Utente.Clicca(form, "button_salva", Utente.Scrivi(salvato, "Save"), Utente.Premi("OK"));
             }
             string[] atteso = (string[])tre_passi.Clone();
             atteso[8] = "45";
@@ -154,11 +148,11 @@ namespace appRobot.Tests
         {
             using (var form = Apri(File_programma(tre_passi)))
             {
-                Assert.Equal(new[] { "Elimina Riga" }, Premi(form, "button_elimina_riga", Utente.Scrivi("", "OK")));
-                Assert.Equal(new[] { "Elimina Riga", "Riga non valida!" }, Premi(form, "button_elimina_riga", Utente.Scrivi("4", "OK"), Utente.Premi("OK")));
+                Assert.Equal(new[] { "Elimina Riga" }, Utente.Clicca(form, "button_elimina_riga", Utente.Scrivi("", "OK")));
+                Assert.Equal(new[] { "Elimina Riga", "Riga non valida!" }, Utente.Clicca(form, "button_elimina_riga", Utente.Scrivi("4", "OK"), Utente.Premi("OK")));
                 Assert.Equal("2", Riga(form, 1)[0]);
 
-                Premi(form, "button_elimina_riga", Utente.Scrivi("2", "OK"));
+                Utente.Clicca(form, "button_elimina_riga", Utente.Scrivi("2", "OK"));
                 Assert.Equal(new[] { "1", "100%", "10°", "20°", "30°", "0 s", "Rosso", "A", "in1", "out1" }, Riga(form, 0));
                 Assert.Equal(new[] { "2", "25%", "12°", "22°", "32°", "2 s", "Blu", "C", "in3", "out3" }, Riga(form, 1));
                 Assert.Null(Riga(form, 2)[0]);

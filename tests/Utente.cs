@@ -31,7 +31,6 @@ namespace appRobot.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    List<Form> nuove = Application.OpenForms.Cast<Form>().Where(f => f.Visible && !gestite.Contains(f)).ToList();
                     if (DateTime.Now > limite)
                     {
                         // Nothing may hang: past the limit every window left open is closed.
@@ -40,8 +39,8 @@ namespace appRobot.Tests
                         timer.Stop();
                         return;
                     }
-                    if (nuove.Count == 0) return;
-                    Form finestra = nuove.Last();
+                    Form finestra = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !gestite.Contains(f));
+                    if (finestra == null) return;
                     gestite.Add(finestra);
                     viste.Add(testo_messaggio.DeclaringType.IsInstanceOfType(finestra)
                         ? (string)testo_messaggio.GetValue(finestra)
@@ -56,6 +55,12 @@ namespace appRobot.Tests
             Assert.Empty(coda);
             Assert.DoesNotContain("TEMPO SCADUTO", viste);
             return viste;
+        }
+
+        /// <summary>Presses the named button of a window, answering what it opens.</summary>
+        public static List<string> Clicca(Control finestra, string bottone, params Action<Form>[] risposte)
+        {
+            return Clicca(Trova<Button>(finestra, bottone).PerformClick, risposte);
         }
 
         public static Action<Form> Premi(string bottone)
