@@ -93,7 +93,7 @@ namespace appRobot
             {
                 openFileDialog.Filter = "File di testo (*.txt)|*.txt";
                 // Cancelling leaves the current data and grid untouched.
-                if (openFileDialog.ShowDialog() == DialogResult.Cancel) { return; }
+                if (openFileDialog.ShowDialog() == DialogResult.Cancel) { openFileDialog.Dispose(); return; }
             }
 
             // Must run before the new count is read, because it clears only the first
@@ -139,6 +139,7 @@ namespace appRobot
             scrivi_tabell();
             // Shows only the file name, not the folder.
             label_nome_programma.Text = openFileDialog.FileName.Split('\\').Last();
+            openFileDialog.Dispose();
         }
 
         /// <summary>
@@ -260,6 +261,7 @@ namespace appRobot
                 File.AppendAllText(saveFileDialog.FileName, loop_salva.ToString());
                 MessageBox.Show("Variabili salvate!");
             }
+            saveFileDialog.Dispose();
         }
 
         private void button_apri_Click(object sender, EventArgs e)
@@ -373,7 +375,7 @@ namespace appRobot
                     case "Colore": nome_colore_aggiorna[row] = val; break;
                 }
             }
-            catch (FormatException)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)
             {
                 MessageBox.Show($"Valore non valido in riga {row + 1}, colonna {colName}", "Errore Input");
             }

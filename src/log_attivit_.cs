@@ -55,6 +55,7 @@ namespace appRobot
             {
                 MessageBox.Show("Impossibile connettersi al Robot per recuperare i movimenti.", "Errore Connessione", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 AggiungiMessaggio_posizione("Impossibile recuperare i dati.", Color.Red, 9);
+                listaMovimentiRecuperati.Clear();
             }
             else if (risposta == "VUOTO" || string.IsNullOrEmpty(risposta))
             {
@@ -68,9 +69,9 @@ namespace appRobot
                 // "10,20,30|5,0,-15" shows Movimento 1 as J1=10°, J2=20°, J3=30°, and Movimento 1
                 // is the most recent.
                 string[] movimenti = risposta.Split('|');
-                // The full split array is kept for the program export, including entries the loop
-                // below skips for not having exactly three fields.
-                listaMovimentiRecuperati = movimenti.ToList(); 
+                // Only the entries with exactly three fields, the ones the loop below shows, are
+                // kept for the program export.
+                listaMovimentiRecuperati = movimenti.Where(m => m.Split(',').Length == 3).ToList(); 
                 
                 for (int i = 0; i < movimenti.Length; i++)
                 {
@@ -140,8 +141,8 @@ namespace appRobot
 
         private void button_crea_programma_Click(object sender, EventArgs e)
         {
-            // The list is empty only after a "VUOTO" or empty reply, or before any movement reply
-            // has been parsed.
+            // The list is empty after a failed request, a "VUOTO" or empty reply, a reply with no
+            // three-field entry, or before any movement reply has been parsed.
             if (listaMovimentiRecuperati.Count == 0)
             {
                 MessageBox.Show("Nessun movimento presente per creare un programma!", "Attenzione", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -223,6 +224,7 @@ namespace appRobot
                     }
                 }
             }
+            saveFileDialog.Dispose();
         }
 
         private void AggiungiMessaggio_log(string testo, Color colore, int grandezza)
@@ -260,12 +262,10 @@ namespace appRobot
                     byte[] messaggio = System.Text.Encoding.UTF8.GetBytes(comando);
                     stream.Write(messaggio, 0, messaggio.Length);
 
-                    byte[] buffer = new byte[2048];
-                    int byteLetti = stream.Read(buffer, 0, buffer.Length);
-                    // A single Read of at most 2048 bytes is taken as the whole reply. Trim strips
-                    // surrounding whitespace so a reply that ends in a newline still matches
-                    // "VUOTO" in the callers.
-                    return System.Text.Encoding.UTF8.GetString(buffer, 0, byteLetti).Trim();
+                    // The controller answers one command per connection, so the reply is read
+                    // until it closes the connection. Trim strips surrounding whitespace so a
+                    // reply that ends in a newline still matches "VUOTO" in the callers.
+                    return new StreamReader(stream, System.Text.Encoding.UTF8).ReadToEnd().Trim();
                 }
             }
             catch 

@@ -62,7 +62,8 @@ namespace appRobot.Tests
         {
             string file = Path.Combine(cartella, "creato.txt");
             string[] riga_aperta = null;
-            using (var controllore = new Controllore("10,20,30|5,0,-15", "VUOTO"))
+            // The trailing separator leaves an empty entry, which is no movement.
+            using (var controllore = new Controllore("10,20,30|5,0,-15|", "VUOTO"))
             {
                 controllore.Collega();
                 log_attività form = null;
