@@ -69,15 +69,16 @@ namespace appRobot
                 // "10,20,30|5,0,-15" shows Movimento 1 as J1=10°, J2=20°, J3=30°, and Movimento 1
                 // is the most recent.
                 string[] movimenti = risposta.Split('|');
-                // Only the entries with exactly three fields, the ones the loop below shows, are
-                // kept for the program export.
-                listaMovimentiRecuperati = movimenti.Where(m => m.Split(',').Length == 3).ToList(); 
+                // The loop below keeps for the program export the entries it shows, those with
+                // exactly three fields.
+                listaMovimentiRecuperati.Clear();
                 
                 for (int i = 0; i < movimenti.Length; i++)
                 {
                     string[] dati = movimenti[i].Split(',');
                     if (dati.Length == 3)
                     {
+                        listaMovimentiRecuperati.Add(movimenti[i]);
                         // The number shown comes from the position in the reply, so a skipped
                         // entry leaves a gap in the numbering.
                         string testoGradi = string.Format("Movimento {0}: J1={1}°, J2={2}°, J3={3}°",
