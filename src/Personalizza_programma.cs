@@ -98,7 +98,7 @@ namespace appRobot
 
             // Must run before the new count is read, because it clears only the first
             // fatti_aggiorna slots of the old program.
-            elimina_memoria_aggiona();
+            elimina_memoria_aggiorna();
 
             fatti_aggiorna = int.Parse(File.ReadLines(openFileDialog.FileName).First());
             // Each block starts at Skip(k*n + 1). The Take counts reach past the block, but the
@@ -136,7 +136,7 @@ namespace appRobot
             }
 
             pulisci_tabella();
-            scrivi_tabell();
+            scrivi_tabella();
             // Shows only the file name, not the folder.
             label_nome_programma.Text = openFileDialog.FileName.Split('\\').Last();
             openFileDialog.Dispose();
@@ -145,7 +145,7 @@ namespace appRobot
         /// <summary>
         /// Blanks the slots of the current program, sets the count to 0 and resets the grid.
         /// </summary>
-        private void elimina_memoria_aggiona()
+        private void elimina_memoria_aggiorna()
         {
             for (int i = 0; i < fatti_aggiorna; i++)
             {
@@ -175,7 +175,7 @@ namespace appRobot
             dataGridView_programma_modif.Rows.Add(25);
         }
 
-        public void scrivi_tabell()
+        public void scrivi_tabella()
         {
             for (int i = 0; i < fatti_aggiorna; i++)
             {
@@ -335,7 +335,7 @@ namespace appRobot
             // Only reached after a valid row, because every invalid input returns above.
             fatti_aggiorna--;
             pulisci_tabella();
-            scrivi_tabell();
+            scrivi_tabella();
         }
 
         private void button_elimina_riga_Click(object sender, EventArgs e)
@@ -344,7 +344,7 @@ namespace appRobot
         }
 
         /// <summary>
-        /// Parses the edited cell back into its array. It also fires while scrivi_tabell sets
+        /// Parses the edited cell back into its array. It also fires while scrivi_tabella sets
         /// values, which is why the "%", "°" and " s" suffixes are stripped before int.Parse.
         /// </summary>
         private void DataGridView_programma_modif_CellValueChanged(object sender, DataGridViewCellEventArgs e)
