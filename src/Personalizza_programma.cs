@@ -213,8 +213,6 @@ namespace appRobot
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // The count is taken before writing and matches the n entries in every block.
-                int fatti = fatti_aggiorna;
                 var delay_tabella = new List<string>();
                 var velocita_tabella = new List<string>();
                 var dati_j1_tabella = new List<string>();
@@ -225,7 +223,6 @@ namespace appRobot
                 var segnali_out_val_tabella = new List<string>();
                 var nome_colore_tabella = new List<string>();
                 var valore_colore_tabella = new List<string>();
-                var loop_salva = valore_loop_bool ;
 
                 for (int i = 0; i < fatti_aggiorna; i++)
                 {
@@ -235,8 +232,8 @@ namespace appRobot
                     dati_j2_tabella.Add(dati_j2_aggiorna[i].ToString());
                     dati_j3_tabella.Add(dati_j3_aggiorna[i].ToString());
                     nome_preferito_tabella.Add(nome_preferito_aggiorna[i]);
-                    segnale_in_val_tabella.Add(segnale_in_val_aggiorna[i].ToString());
-                    segnali_out_val_tabella.Add(segnali_out_val_aggiorna[i].ToString());
+                    segnale_in_val_tabella.Add(segnale_in_val_aggiorna[i]);
+                    segnali_out_val_tabella.Add(segnali_out_val_aggiorna[i]);
                     nome_colore_tabella.Add(nome_colore_aggiorna[i]);
                     Color c = valore_colore_aggiorna[i];
                     // Only R, G and B are written, so alpha is dropped. Color.Red becomes
@@ -246,7 +243,7 @@ namespace appRobot
 
                 // WriteAllText replaces any existing file, and the appends that follow rebuild the
                 // layout apri_programma reads back.
-                File.WriteAllText(saveFileDialog.FileName, fatti.ToString() + Environment.NewLine);
+                File.WriteAllText(saveFileDialog.FileName, fatti_aggiorna.ToString() + Environment.NewLine);
                 File.AppendAllLines(saveFileDialog.FileName, delay_tabella);
                 File.AppendAllLines(saveFileDialog.FileName, velocita_tabella);
                 File.AppendAllLines(saveFileDialog.FileName, dati_j1_tabella);
@@ -258,7 +255,7 @@ namespace appRobot
                 File.AppendAllLines(saveFileDialog.FileName, nome_colore_tabella);
                 File.AppendAllLines(saveFileDialog.FileName, valore_colore_tabella);
                 // The loop flag is the last line and has no trailing newline.
-                File.AppendAllText(saveFileDialog.FileName, loop_salva.ToString());
+                File.AppendAllText(saveFileDialog.FileName, valore_loop_bool.ToString());
                 MessageBox.Show("Variabili salvate!");
             }
             saveFileDialog.Dispose();
