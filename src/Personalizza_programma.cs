@@ -189,7 +189,7 @@ namespace appRobot
 
                 // The background comes from the stored colour value, not from the colour name in
                 // the cell.
-                row.Cells["colore"].Style.BackColor = valore_colore_aggiorna[i];
+                row.Cells["Colore"].Style.BackColor = valore_colore_aggiorna[i];
 
                 row.SetValues(
                     i + 1,
