@@ -48,6 +48,8 @@ namespace appRobot
         {
             AggiungiMessaggio_posizione("---ULTIMI 10 MOVIMENTI---", Color.DarkRed, 10);
             AggiungiMessaggio_posizione("Movimento 1 è il piu recente.\n ", Color.Black, 6);
+            // Each request starts the export list afresh, so a failed or empty reply leaves it empty.
+            listaMovimentiRecuperati.Clear();
             
             string risposta = RichiediDatiAlServer("GET_MOVIMENTI");
             
@@ -55,13 +57,11 @@ namespace appRobot
             {
                 MessageBox.Show("Impossibile connettersi al Robot per recuperare i movimenti.", "Errore Connessione", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 AggiungiMessaggio_posizione("Impossibile recuperare i dati.", Color.Red, 9);
-                listaMovimentiRecuperati.Clear();
             }
             else if (risposta == "VUOTO" || string.IsNullOrEmpty(risposta))
             {
                 MessageBox.Show("Non ci sono movimenti registrati nel sistema!", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 AggiungiMessaggio_posizione("Nessun movimento recente trovato.", Color.Gray, 9);
-                listaMovimentiRecuperati.Clear();
             }
             else
             {
@@ -71,7 +71,6 @@ namespace appRobot
                 string[] movimenti = risposta.Split('|');
                 // The loop below keeps for the program export the entries it shows, those with
                 // exactly three fields.
-                listaMovimentiRecuperati.Clear();
                 
                 for (int i = 0; i < movimenti.Length; i++)
                 {
