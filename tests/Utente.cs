@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,6 +20,14 @@ namespace appRobot.Tests
         static readonly FieldInfo testo_messaggio = typeof(MessageBox)
             .GetNestedType("MessageBoxForm", BindingFlags.NonPublic)
             .GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        // Mono's file dialog opens in the folder it showed last, kept in ~/.mono. When that folder is
+        // gone (a deleted clone or temporary folder) it falls back to the desktop, and where that is
+        // missing too it first shows an error box that no test expects.
+        static Utente()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
 
         public static List<string> Clicca(Action clic, params Action<Form>[] risposte)
         {
